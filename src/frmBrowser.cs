@@ -516,7 +516,7 @@ namespace webscrsvr
             return m_wbBrowser;
         }
 
-        private void webBrowser_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        internal void webBrowser_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             if (m_bPreviewMode)
             {
