@@ -31,25 +31,58 @@ namespace webscrsvr.Tests
 
         public virtual void Dispose()
         {
+            // Takes what the test left queued, such as the quit message of Application.Exit,
+            // which would otherwise end the next modal dialog at once.
+            Application.DoEvents();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
                 form.Dispose();
             }
         }
 
+        /// <summary>Writes a page of the given number of lines and gives its file address.</summary>
+        protected static string Page(int lines)
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".html");
+            File.WriteAllLines(file, Enumerable.Range(0, lines).Select(i => "<p>" + i + "</p>"));
+            return new Uri(file).ToString();
+        }
+
+        /// <summary>Stores the addresses as frmOption does and opens the screensaver (/s) on a small screen.</summary>
+        protected static frmBrowser ShowBrowser(params string[] addresses)
+        {
+            settings.Default.AddressList = string.Concat(addresses.Select(a => a + "|"));
+            frmBrowser browser = new frmBrowser(new System.Drawing.Rectangle(0, 0, 400, 300));
+            browser.Show();
+            return browser;
+        }
+
         protected static T Get<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+            return (T)Field(target, name).GetValue(target);
         }
 
         protected static void Set(object target, string name, object value)
         {
-            target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+            Field(target, name).SetValue(target, value);
         }
 
         protected static object Call(object target, string name, params object[] args)
         {
-            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+            for (Type type = target.GetType(); ; type = type.BaseType)
+            {
+                MethodInfo method = type.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (method != null) return method.Invoke(target, args);
+            }
+        }
+
+        private static FieldInfo Field(object target, string name)
+        {
+            for (Type type = target.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (field != null) return field;
+            }
         }
 
         /// <summary>Pumps messages until the condition holds or the seconds have passed.</summary>
