@@ -58,7 +58,7 @@ namespace webscrsvr.Tests
             try
             {
                 string page = Page(50);
-                frmBrowser browser = ShowBrowser("http://localhost:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/", page);
+                frmBrowser browser = ShowBrowser("http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/", page);
                 // 50 checks at 20 ms instead of 500 ms: the timeout of about 25 s becomes 1 s.
                 Get<Timer>(browser, "timerCheckBrowse").Interval = 20;
 
