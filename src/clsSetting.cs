@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using webscrsvr.Properties;
 
 namespace webscrsvr
@@ -13,6 +14,11 @@ namespace webscrsvr
         /// </summary>
         public void save()
         {
+            // Mono は一度も代入されていない既定値を空の値で書き込むため、すべて代入し直してから保存します
+            foreach (SettingsPropertyValue value in settings.Default.PropertyValues)
+            {
+                value.PropertyValue = value.PropertyValue;
+            }
             settings.Default.Save();
         }
     }

@@ -255,9 +255,9 @@ namespace webscrsvr
             {
                 string[] sRead= settings.Default.svPlayList.Split('|');
                 // The saved list was written with its end marker, so its length is the address
-                // count plus one, as is m_strWebList.Length; a list saved for a different address
+                // count plus one, as is m_iPlayList.Length; a list saved for a different address
                 // list is ignored.
-                if( m_strWebList.Length == sRead.Length )
+                if( m_iPlayList.Length == sRead.Length )
                 {
                     for (int i = 0; i < sRead.Length; i++)
                     {

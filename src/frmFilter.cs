@@ -210,6 +210,9 @@ namespace webscrsvr
 
             // 更新
             SetLayeredWindow(m_bmSurface);
+
+            // アニメーション開始
+            timerAnime.Enabled = true;
         }
         #endregion
 
@@ -217,9 +220,9 @@ namespace webscrsvr
         /// <summary>アニメーションタイマーのTickイベント</summary>
         private void timerAnime_Tick(object sender, EventArgs e)
         {
-            // Type 0 returns at once in DrawFilter, so each tick only pushes the surface as it
-            // already is; the counter still advances and feeds the scroll offset in Mask_Movie.
-            DrawFilter(m_gSurface, 0); // フィルタ描画
+            // Redraws the current filter each second; the counter advances and feeds the scroll
+            // offset in Mask_Movie, and type 0 still returns at once in DrawFilter.
+            DrawFilter(m_gSurface, m_iCurrentFilter); // フィルタ描画
 
             SetLayeredWindow(m_bmSurface); // 更新
             m_iTimerCount++;

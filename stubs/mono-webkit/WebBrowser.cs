@@ -72,7 +72,11 @@ namespace Mono.WebKit
             if (url != null) Go(url);
         }
 
-        /// <summary>Fetches the address on a worker thread, then raises the load events on the control's thread.</summary>
+        /// <summary>
+        /// Fetches the address on a thread of its own, then raises the load events on the control's thread.
+        /// Not on the thread pool: WebClient waits there for its own work items, which queue behind the
+        /// other waiting fetches, so a few loads at once held up every page for seconds.
+        /// </summary>
         internal void Go(string url)
         {
             this.url = url;
@@ -80,7 +84,7 @@ namespace Mono.WebKit
             if (LoadStarted != null) LoadStarted(this, started);
             if (started.Cancel) return;
 
-            ThreadPool.QueueUserWorkItem(delegate
+            new Thread(delegate()
             {
                 string text;
                 try
@@ -100,7 +104,7 @@ namespace Mono.WebKit
                     if (LoadCommited != null) LoadCommited(this, new LoadCommitedEventArgs(url));
                     if (LoadFinished != null) LoadFinished(this, new LoadFinishedEventArgs(url));
                 });
-            });
+            }) { IsBackground = true }.Start();
         }
 
         private void Post(MethodInvoker action)

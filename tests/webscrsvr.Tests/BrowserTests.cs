@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -109,6 +110,16 @@ namespace webscrsvr.Tests
         }
 
         [Fact]
+        public void ResumeWithAnEmptyListPlaysTheBuiltInPage()
+        {
+            settings.Default.ResumeList = true;
+            frmBrowser browser = ShowBrowser();
+
+            Assert.Equal(new[] { 0, -1 }, Get<int[]>(browser, "m_iPlayList"));
+            Assert.Equal(new Uri("http://news.google.co.jp/"), Get<Uri>(browser, "m_uriAddress"));
+        }
+
+        [Fact]
         public void AfterTheLastPageTheListWrapsToTheFirst()
         {
             string[] pages = { Page(10), Page(10) };
@@ -133,6 +144,24 @@ namespace webscrsvr.Tests
             settings.Default.Reload();
             Assert.Equal(string.Join("|", list), settings.Default.svPlayList);
             Assert.Equal(0, settings.Default.svResumeIndex);
+        }
+
+        [Fact]
+        public void ClosingOnANewInstallKeepsTheDefaultSettings()
+        {
+            // No user.config yet, as after a new install.
+            string folder = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
+            settings.Default.Reload();
+            frmBrowser browser = new frmBrowser(new Rectangle(0, 0, 400, 300));
+            browser.Show();
+
+            browser.Close();
+
+            settings.Default.Reload();
+            Assert.Equal("http://news.google.co.jp/|http://www.nikkei.com/|http://gigazine.net/|", settings.Default.AddressList);
+            Assert.Equal(Color.Black, settings.Default.BackGroundColor);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Linq;
 using webscrsvr.Properties;
 using Xunit;
 
@@ -71,6 +72,21 @@ namespace webscrsvr.Tests
             filter.ChangeFilter(0);
 
             Assert.Equal(0, PaintedPixels(filter));
+        }
+
+        [Fact]
+        public void TheMovieFramesMoveOnEachTick()
+        {
+            frmFilter filter = ShowFilter();
+            filter.ChangeFilter(6);
+            Func<string> column = () =>
+            {
+                Bitmap surface = Get<Bitmap>(filter, "m_bmSurface");
+                return string.Concat(Enumerable.Range(0, surface.Height).Select(y => surface.GetPixel(40, y).A + ","));
+            };
+            string first = column();
+
+            Assert.True(PumpUntil(() => column() != first, 5));
         }
 
         [Fact]
