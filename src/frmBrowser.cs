@@ -254,9 +254,9 @@ namespace webscrsvr
             if (settings.Default.ResumeList)
             {
                 string[] sRead= settings.Default.svPlayList.Split('|');
-                // The saved list was written with its end marker, so its length is the address
-                // count plus one, as is m_iPlayList.Length; a list saved for a different address
-                // list is ignored.
+                // The saved list was written with its end marker, so its length is the count of
+                // played addresses plus one, as is m_iPlayList.Length (one address while the
+                // licence limit holds); a list saved for a different play list is ignored.
                 if( m_iPlayList.Length == sRead.Length )
                 {
                     for (int i = 0; i < sRead.Length; i++)
@@ -525,8 +525,8 @@ namespace webscrsvr
             if (e.KeyCode == Keys.Space)
             {
                 // m_uriAddress is the page loading in the hidden browser, so space opens it only
-                // once that load has completed.
-                if (m_wbNextBrowser.ReadyState == WebBrowserReadyState.Complete)
+                // once that load has completed; without a network Load creates no browser.
+                if (m_wbNextBrowser != null && m_wbNextBrowser.ReadyState == WebBrowserReadyState.Complete)
                 {
                     Process.Start(m_uriAddress.ToString());
                 }

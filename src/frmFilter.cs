@@ -391,12 +391,14 @@ namespace webscrsvr
             g.FillPath(brMask, grPath);
 
             // 薄い板(4ピクセルおき)を生成
+            Pen pen = new Pen(Color.FromArgb(80, cl), 2);
             for (int i = rcRect.Top; i < rcRect.Bottom; i += 4)
             {
                 // Scan lines every 4 pixels at alpha 80 over the whole area, including the frame.
-                g.DrawLine(new Pen(new SolidBrush(Color.FromArgb(80, cl)), 2), rcRect.Left, i, rcRect.Right, i);
+                g.DrawLine(pen, rcRect.Left, i, rcRect.Right, i);
             }
             // 解放
+            pen.Dispose();
             grPath.Dispose();
         }
 
@@ -410,8 +412,8 @@ namespace webscrsvr
                 for (int k = 0; k <= 20; k++)
                 {
                     // マスク用ブラシ
-                    g.FillRectangle(new SolidBrush(Color.FromArgb(rnd.Next(8) * 32, cl)),
-                        new Rectangle(j * w, k * h, w - 4, h - 4));
+                    using (SolidBrush sbCell = new SolidBrush(Color.FromArgb(rnd.Next(8) * 32, cl)))
+                        g.FillRectangle(sbCell, new Rectangle(j * w, k * h, w - 4, h - 4));
                 }
             }
         }
@@ -497,9 +499,9 @@ namespace webscrsvr
             }
 
             // Three strokes from wide and faint to narrow and strong give the spiral a soft edge.
-            g.DrawPath(new Pen(Color.FromArgb(40, cl), 30), grPath);
-            g.DrawPath(new Pen(Color.FromArgb(80, cl), 20), grPath);
-            g.DrawPath(new Pen(Color.FromArgb(120, cl), 10), grPath);
+            using (Pen pen = new Pen(Color.FromArgb(40, cl), 30)) g.DrawPath(pen, grPath);
+            using (Pen pen = new Pen(Color.FromArgb(80, cl), 20)) g.DrawPath(pen, grPath);
+            using (Pen pen = new Pen(Color.FromArgb(120, cl), 10)) g.DrawPath(pen, grPath);
 
             // 解放
             grPath.Dispose();

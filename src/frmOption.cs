@@ -427,10 +427,11 @@ namespace webscrsvr
                 // painted by DrawBackground.
                 if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                 {
-                    bru = new SolidBrush(Color.White);
+                    bru = Brushes.White;
                 }
                 e.DrawBackground();
                 gra.DrawString(strValue, fon, bru, e.Bounds);
+                fon.Dispose();
                 e.DrawFocusRectangle();
             }
         }

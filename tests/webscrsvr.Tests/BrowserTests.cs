@@ -165,6 +165,15 @@ namespace webscrsvr.Tests
         }
 
         [Fact]
+        public void SpaceBeforeAnyPageLoadsEndsTheProgram()
+        {
+            // Without a network, Load returns before it creates a browser.
+            frmBrowser browser = new frmBrowser(new Rectangle(0, 0, 400, 300));
+
+            Assert.Null(Record.Exception(() => browser.webBrowser_PreviewKeyDown(browser, new PreviewKeyDownEventArgs(Keys.Space))));
+        }
+
+        [Fact]
         public void ThePreviewFillsItsWindowWithTheNotSupportedLabel()
         {
             frmBrowser preview = new frmBrowser(new IntPtr(1234));

@@ -64,5 +64,16 @@ namespace webscrsvr.Tests
             Assert.Equal(new[] { 0, -1 }, Get<int[]>(browser, "m_iPlayList"));
             Assert.Equal("http://news.google.co.jp/", Get<string[]>(browser, "m_strWebList")[0]);
         }
+
+        [Fact]
+        public void UnlicensedResumeOfTheLongerSavedListPlaysOnlyTheBuiltInPage()
+        {
+            settings.Default.ResumeList = true;
+            settings.Default.svPlayList = "3|2|1|0|-1";
+            frmBrowser browser = ShowBrowser(Page(10), Page(10), Page(10), Page(10));
+
+            Assert.Equal(new[] { 0, -1 }, Get<int[]>(browser, "m_iPlayList"));
+            Assert.Equal(new Uri("http://news.google.co.jp/"), Get<Uri>(browser, "m_uriAddress"));
+        }
     }
 }
