@@ -186,12 +186,12 @@ namespace webscrsvr
             // Settings are written only after validation passes; any failed check returns with the
             // dialog still open.
             this.SaveSettings();
-            base.Close();
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            base.Close();
+            this.Close();
         }
 
         /// <summary>
@@ -216,7 +216,7 @@ namespace webscrsvr
         private void ReplyScreen()
         {
             this.lblListCount.Text = this.lbWebSite.Items.Count.ToString() + " 件";
-            if (this.lbWebSite.SelectedIndex < 1 || this.lbWebSite.SelectedIndex < 1)
+            if (this.lbWebSite.SelectedIndex < 1)
             {
                 this.btnUp.Enabled = false;
             }
@@ -268,8 +268,8 @@ namespace webscrsvr
         private void btnPickupColor_Click(object sender, EventArgs e)
         {
             this.colorDialog.Color = this.pbBackGroundColor.BackColor;
-            var color = this.colorDialog.ShowDialog();
-            if (color == DialogResult.OK)
+            var result = this.colorDialog.ShowDialog();
+            if (result == DialogResult.OK)
             {
                 this.pbBackGroundColor.BackColor = this.colorDialog.Color;
             }
@@ -305,7 +305,7 @@ namespace webscrsvr
                     // Reads the URL as plain text. Missing data throws, and the empty catch then
                     // ignores the drop.
                     var text = e.Data.GetData(System.Windows.Forms.DataFormats.Text).ToString();
-                    this.lbWebSite.Items.Add(text.ToString());
+                    this.lbWebSite.Items.Add(text);
                     this.ReplyScreen();
                     this.lbWebSite.SelectedIndex = this.lbWebSite.Items.Count - 1;
                 }
@@ -361,7 +361,7 @@ namespace webscrsvr
         private void btnDelete_Click(object sender, EventArgs e)
         {
             var index = this.lbWebSite.SelectedIndex;
-            if (index >= 0 && index >= 0)
+            if (index >= 0)
             {
                 this.lbWebSite.Items.RemoveAt(index);
                 // After a deletion the same position stays selected, or the new last item if the
@@ -385,7 +385,7 @@ namespace webscrsvr
             // afterwards does, which refreshes the buttons.
             if (index >= 1)
             {
-                var before = (string)this.lbWebSite.Items[index];
+                var before = this.lbWebSite.Items[index];
                 this.lbWebSite.Items[index] = this.lbWebSite.Items[index - 1];
                 this.lbWebSite.Items[index - 1] = before;
                 this.lbWebSite.SelectedIndex = index - 1;
@@ -397,7 +397,7 @@ namespace webscrsvr
             var index = this.lbWebSite.SelectedIndex;
             if (index >= 0 && index <= this.lbWebSite.Items.Count - 2)
             {
-                var before = (string)this.lbWebSite.Items[index];
+                var before = this.lbWebSite.Items[index];
                 this.lbWebSite.Items[index] = this.lbWebSite.Items[index + 1];
                 this.lbWebSite.Items[index + 1] = before;
                 this.lbWebSite.SelectedIndex = index + 1;
