@@ -292,8 +292,7 @@ namespace webscrsvr
         private void Mask_Standard(Graphics g, Rectangle rcRect, Color cl, Brush brMask)
         {
             // マスク用ブラシ
-            Rectangle brushRect = new Rectangle(rcRect.Left, rcRect.Top, rcRect.Width, rcRect.Height);
-            LinearGradientBrush lgbMaskToon = new LinearGradientBrush(brushRect, Color.Transparent, cl, LinearGradientMode.Vertical);
+            LinearGradientBrush lgbMaskToon = new LinearGradientBrush(rcRect, Color.Transparent, cl, LinearGradientMode.Vertical);
             lgbMaskToon.GammaCorrection = true;
             g.FillRectangle(lgbMaskToon, rcRect.Left, rcRect.Top, rcRect.Width, rcRect.Height);
             // 解放
@@ -342,7 +341,7 @@ namespace webscrsvr
             grPath.AddRectangle(rcRect);
 
             int w = rcRect.Width / 20;	// 直径
-            int h = rcRect.Height / c_FilterCount; // 間隔
+            int h = rcRect.Height / 10; // 間隔
             int j = 0;
             for (int i = h; i < rcRect.Height - h; i += h)
             {
@@ -369,7 +368,7 @@ namespace webscrsvr
             float fRadius = 60; // 半径の量(0～100) 
             GraphicsPath grPath = new GraphicsPath();
             int w = rcRect.Width / 30;	// 直径
-            int h = rcRect.Height / c_FilterCount; // 間隔
+            int h = rcRect.Height / 10; // 間隔
             // 0.5522847... is the standard cubic Bezier constant for approximating a quarter
             // circle, so each corner curve is a round arc of radius fRadius.
             float fCtrl_Offset = (float)(0.5522847466666668 * fRadius);
@@ -422,7 +421,7 @@ namespace webscrsvr
         {
             // The strip's top cycles through 0 to Height/5 in steps of 20 per tick, shifted up by
             // Height/10 so frames enter from above; e.g. Height 1000 gives tops from -100 to 99.
-            Rectangle scrrect = new Rectangle(0, (m_iTimerCount * 20) % (rcRect.Height / 5) - rcRect.Height / c_FilterCount, rcRect.Width / c_FilterCount, rcRect.Height / c_FilterCount);
+            Rectangle scrrect = new Rectangle(0, (m_iTimerCount * 20) % (rcRect.Height / 5) - rcRect.Height / 10, rcRect.Width / 10, rcRect.Height / 10);
 
             //テレビ
             GraphicsPath grPath = new GraphicsPath();
@@ -439,7 +438,7 @@ namespace webscrsvr
                 Rectangle scrrect2 = scrrect;
                 // Frames sit every 2*Height/10; 11 rows at that pitch cover beyond the bottom so
                 // the scroll never leaves a gap.
-                scrrect2.Offset(rcRect.Width / 20, i * (rcRect.Height / c_FilterCount) * 2);
+                scrrect2.Offset(rcRect.Width / 20, i * (rcRect.Height / 10) * 2);
                 width = scrrect2.Width;
                 height = scrrect2.Height;
                 l = scrrect2.Left;
@@ -454,7 +453,7 @@ namespace webscrsvr
                 grPath.CloseFigure();
 
                 scrrect2 = scrrect;
-                scrrect2.Offset(rcRect.Width - rcRect.Width / 20 - scrrect.Width, i * (rcRect.Height / c_FilterCount) * 2);
+                scrrect2.Offset(rcRect.Width - rcRect.Width / 20 - scrrect.Width, i * (rcRect.Height / 10) * 2);
                 width = scrrect2.Width;
                 height = scrrect2.Height;
                 l = scrrect2.Left;
@@ -515,7 +514,7 @@ namespace webscrsvr
             grPath.StartFigure();
             grPath.AddRectangle(rcRect);
 
-            Point startPt = new Point(); ;
+            Point startPt = new Point();
             Point nextPt = new Point();
             float power = (float)Math.PI / 180.0f;
             for (float i = 0; i < 360; i += 5)
@@ -546,11 +545,11 @@ namespace webscrsvr
             Pen pen = new Pen(new SolidBrush(Color.FromArgb(80, cl)), 2);
             pen.DashStyle = DashStyle.Dot;
             // Grid pitch is a fixed 32 pixels, independent of screen size.
-            for (int t = 0; t < rcRect.Height; t += (int)32)
+            for (int t = 0; t < rcRect.Height; t += 32)
             {
                 g.DrawLine(pen, rcRect.X, t, rcRect.Width, t);
             }
-            for (int l = 0; l < rcRect.Width; l += (int)32)
+            for (int l = 0; l < rcRect.Width; l += 32)
             {
                 g.DrawLine(pen, l, rcRect.Y, l, rcRect.Height);
             }
