@@ -29,7 +29,7 @@ namespace webscrsvr
         static extern int GetWindowLong(IntPtr hWnd, int nIndex);
 
         [DllImport("user32.dll")]
-        static extern bool GetClientRect(System.IntPtr hWnd, out Rectangle lpRect);
+        static extern bool GetClientRect(IntPtr hWnd, out Rectangle lpRect);
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Timer timerScroll;
